@@ -86,8 +86,7 @@ public class MainMenuScript : MonoBehaviour
 			if (GUI.Button (new Rect ((Screen.width * 0.15f), (Screen.height * 0.85f), (Screen.width * 0.15f), (Screen.height * 0.15f)), shareBtn, "label")) {
 				
 
-				FacebookSharing share_FB = gameObject.GetComponent<FacebookSharing>();
-				share_FB.ShareScoreOnFB();
+				gameObject.GetComponent<FacebookSharing>().ShareScoreOnFB();
 
 			}
 
